@@ -95,4 +95,36 @@ namespace VALLELOR.STKObjects
       get;
     }
   }
+  
+  /// <summary>
+  /// Root of the host's object model.
+  /// </summary>
+  [ComImport()]
+  [Guid("1DA203EA-2FF6-4901-BC75-3E49B69BE2F1")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [TypeIdentifier()]
+  public interface IAgStkObjectRoot
+  {
+    [return: MarshalAs(UnmanagedType.Interface)]
+    IAgStkObject GetObjectFromPath([In()] [MarshalAs(UnmanagedType.BStr)] string Path);
+  }
+  
+  /// <summary>
+  /// A sensor object, whose pattern gives its field of view.
+  /// </summary>
+  [ComImport()]
+  [Guid("23C442BC-F3B8-46A8-A04F-5482542EC233")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [TypeIdentifier()]
+  public interface IAgSensor
+  {
+    /// <summary>
+    /// An IAgSnRectangularPattern, an IAgSnSimpleConicPattern or another pattern.
+    /// </summary>
+    object Pattern
+    {
+      [return: MarshalAs(UnmanagedType.Interface)]
+      get;
+    }
+  }
 }

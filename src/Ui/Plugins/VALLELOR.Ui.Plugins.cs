@@ -170,4 +170,53 @@ namespace VALLELOR.Ui.Plugins
       get;
     }
   }
+  
+  /// <summary>
+  /// Builds a plug-in's configuration page.
+  /// </summary>
+  [ComImport()]
+  [Guid("420F0AA9-D7E7-4151-A492-AFEF0682FC61")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [TypeIdentifier()]
+  public interface IAgUiPluginConfigurationPageBuilder
+  {
+  }
+  
+  /// <summary>
+  /// Adds a plug-in's commands to a menu.
+  /// </summary>
+  [ComImport()]
+  [Guid("E70F0FAD-BBF5-4ED5-BC98-F8DA615BB72B")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [TypeIdentifier()]
+  public interface IAgUiPluginMenuBuilder
+  {
+    void AddMenuItem([In()] [MarshalAs(UnmanagedType.BStr)] string CommandName, [In()] [MarshalAs(UnmanagedType.BStr)] string Caption);
+  }
+  
+  /// <summary>
+  /// Adds a plug-in's commands to a toolbar.
+  /// </summary>
+  [ComImport()]
+  [Guid("A7BA0B74-D303-4A17-BC32-880105C02BC4")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [TypeIdentifier()]
+  public interface IAgUiPluginToolbarBuilder
+  {
+    void AddButton([In()] [MarshalAs(UnmanagedType.BStr)] string CommandName, [In()] [MarshalAs(UnmanagedType.BStr)] string Caption);
+  }
+  
+  /// <summary>
+  /// Asked by the host for a command's state, and runs the command.
+  /// </summary>
+  [ComImport()]
+  [Guid("996E1E22-4C4B-4322-84B5-B82BB44B8C9C")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [TypeIdentifier()]
+  public interface IAgUiPluginCommandTarget
+  {
+    AgEUiPluginCommandState QueryState([In()] [MarshalAs(UnmanagedType.BStr)] string CommandName);
+    
+    void Exec([In()] [MarshalAs(UnmanagedType.BStr)] string CommandName, [In()] AgEUiPluginMenuBarKind MenuBarKind);
+  }
 }
