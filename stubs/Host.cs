@@ -29,15 +29,17 @@ namespace StandInHost
         if (words.Length == 0)
           continue;
         if (words[0] == "Angle")
+        {
           unit = words[1];
-        else if (words.Length == 1)
-          objects[words[0]] = new StkObject(this, words[0], null);
-        else if (words[1] == "Rectangular")
-          objects[words[0]] = new StkObject(this, words[0], new Rectangular { VerticalHalfAngle = Number(words[2]), HorizontalHalfAngle = Number(words[3]) });
-        else if (words[1] == "SimpleConic")
-          objects[words[0]] = new StkObject(this, words[0], new SimpleConic { ConeAngle = Number(words[2]) });
-        else
-          objects[words[0]] = new StkObject(this, words[0], words[1]);
+          continue;
+        }
+        string kind = words.Length > 1 ? words[1] : null;
+        object pattern = kind;
+        if (kind == "Rectangular")
+          pattern = new Rectangular { VerticalHalfAngle = Number(words[2]), HorizontalHalfAngle = Number(words[3]) };
+        else if (kind == "SimpleConic")
+          pattern = new SimpleConic { ConeAngle = Number(words[2]) };
+        objects[words[0]] = new StkObject(this, words[0], pattern);
       }
     }
     
